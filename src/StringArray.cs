@@ -29,7 +29,7 @@ namespace BACnet
 
         public void ReadXml(System.Xml.XmlReader reader)
         {
-            string vals= reader.ReadString();
+            string vals= reader.ReadElementString();
             int counter=0;
             int findpos =0;
             int tst=0;
