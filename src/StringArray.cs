@@ -19,7 +19,7 @@ namespace BACnet
         public void WriteXml(System.Xml.XmlWriter writer)
         {
             
-            for (int i = 0; i < this.Value.Length; i++)
+            for (int i = 0; this.Value != null && i < this.Value.Length; i++)
             {
                 // Every value gets a trailing semicolon, so {"a","b"} is written as "a;b;" and a
                 // null entry is written as ";".

@@ -24,6 +24,14 @@ public class StringArrayTests
         Assert.Contains("<Names>Off;;On;</Names>", writer.ToString());
     }
 
+    [Fact]
+    public void WritesAnEmptyElementWhenValueIsNull()
+    {
+        StringWriter writer = new StringWriter();
+        Serializer.Serialize(writer, new Device { Names = new StringArray() });
+        Assert.Contains("<Names />", writer.ToString());
+    }
+
     [Theory]
     [InlineData("<Names>a;b;</Names>", "a,b")]
     [InlineData("<Names>a;b</Names>", "a")]
