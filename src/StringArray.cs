@@ -13,7 +13,7 @@ namespace BACnet
         }
         public StringArray(byte no)
         {
-            this.Value = new string[(int)no];
+            this.Value = new string[no];
         }
 
         public void WriteXml(System.Xml.XmlWriter writer)
